@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class life3Dcol : MonoBehaviour {
+    public GameObject explosion;
+    public GameObject kunaiexplosion;
+
+    // Use this for initialization
+    void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+    void OnCollisionEnter2D(Collision2D col)
+    {
+        // The damaged form has no further state, so any hit removes it.
+        if (col.gameObject.tag == "Enemy")
+        {
+            Destroy(col.gameObject);
+            Destroy(this.gameObject);
+
+            Vector3 spawnPos = new Vector3(col.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z);
+
+            Instantiate(explosion, spawnPos, transform.rotation);
+
+        }
+        if (col.gameObject.tag == "Kenemy")
+        {
+            Destroy(col.gameObject);
+            Destroy(this.gameObject);
+
+
+            // Effect uses the enemy's x and this object's y and z.
+            Vector3 spawnPos = new Vector3(col.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z);
+
+            Instantiate(kunaiexplosion, spawnPos, transform.rotation);
+
+        }
+
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class sdeplacement2 : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void FixedUpdate () {
+        // Moves 0.15 on both axes, about 0.21 units per step diagonally.
+        transform.position = new Vector2(transform.position.x + 0.15f , transform.position.y + 0.15f);
+
+    }
+}

@@ -3,10 +3,11 @@ using UnityEngine;
 public class SaveManager : MonoBehaviour {
 
     public SaveState state;
-    public SaveManager Instance { get; set; }
+    public static SaveManager Instance { get; set; }
 
     void Awake()
     {
+        if (Instance != null) { Destroy(gameObject); return; }
         // The save object survives scene loads, and state is loaded before any Start runs.
         DontDestroyOnLoad(gameObject);
         Instance = this;

@@ -33,8 +33,8 @@ public class lancer : MonoBehaviour {
 
             // Force is drag distance over press time, in screen pixels per second. A 300 px drag
             // in 0.5 s with throwForce 0.5 gives 600 × 0.5 × 1.8 = 540. Press and release in one
-            // frame make the interval zero.
-            GetComponent<Rigidbody2D>().AddForce(-direction / timeInterval * throwForce * 1.8f);
+            // frame make the interval zero and throw nothing.
+            if (timeInterval > 0) GetComponent<Rigidbody2D>().AddForce(-direction / timeInterval * throwForce * 1.8f);
         }
         
     }

@@ -108,8 +108,11 @@ public class JobTests
     {
         Load("SampleScene");
         Calm();
+        Input.Press(Vector3.zero);
+        Input.Release(Vector3.up);
         Program.Wait(0.1f);
         Transform first = Tagged("Player").transform;
+        Assert.Equal(-8.2f, first.position.y, 3);
         Program.Swipe(0, 200, 0.5f);
         float y = first.position.y;
         Program.Wait(0.1f);
@@ -447,11 +450,16 @@ public class JobTests
     public void Save_data_is_made_loaded_and_reset()
     {
         PlayerPrefs.DeleteKey("save");
+        SaveManager.Instance = null;
         Load("menuScene");
         Assert.Contains("<highscore>0</highscore>", PlayerPrefs.GetString("save"));
+        SaveManager save = SaveManager.Instance;
+        int kept = All<SaveManager>().Length;
         PlayerPrefs.SetString("save", new SaveState { highscore = 5 }.Serialize());
         Load("menuScene");
-        SaveManager save = All<SaveManager>().Last();
+        Program.Wait(Program.Frame);
+        Assert.Equal(kept, All<SaveManager>().Length);
+        save.Load();
         Assert.Equal(5, save.state.highscore);
         save.ResetSave();
         Assert.False(PlayerPrefs.HasKey("save"));

@@ -16,7 +16,7 @@ public class fixcam : MonoBehaviour
     void Awake()
     {
         camera = GetComponent<Camera>();
-        ratio = (float)Screen.height / (float)Screen.width;
+        ratio = (float)Screen.height / Screen.width;
         screenHeight = screenWidth * ratio;
         size = screenHeight / 200f;
 
@@ -37,7 +37,7 @@ public class fixcam : MonoBehaviour
     void Update()
     {
         camera = GetComponent<Camera>();
-        ratio = (float)Screen.height / (float)Screen.width;
+        ratio = (float)Screen.height / Screen.width;
         screenHeight = screenWidth * ratio;
         size = screenHeight / 160f;
 

@@ -102,7 +102,7 @@ namespace UnityEngine
             List<BoxCollider2D> boxes = Active().Select(g => g.GetComponent<BoxCollider2D>()).Where(b => b != null).ToList();
             Call("FixedUpdate");
             foreach (Rigidbody2D body in Active().Select(g => g.GetComponent<Rigidbody2D>()).Where(b => b != null))
-                body.transform.position += (Vector3)(body.velocity * (float)FixedStep);
+                body.transform.position += body.velocity * (float)FixedStep;
             HashSet<(BoxCollider2D, BoxCollider2D)> now = new HashSet<(BoxCollider2D, BoxCollider2D)>();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)

@@ -34,17 +34,16 @@ public class chaos : MonoBehaviour
         if (col.gameObject.tag == "Player" || col.gameObject.tag == "bonuskill") //check object tag
         {
             // All eight share one position and rotation, so they differ only by prefab.
-            Vector3 vv3 = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
-            Instantiate(shuriken1, vv3, transform.rotation);
-            Instantiate(shuriken2, vv3, transform.rotation);
-            Instantiate(shuriken3, vv3, transform.rotation);
-            Instantiate(shuriken4, vv3, transform.rotation);
-            Instantiate(shuriken5, vv3, transform.rotation);
-            Instantiate(shuriken6, vv3, transform.rotation);
-            Instantiate(shuriken7, vv3, transform.rotation);
-            Instantiate(shuriken8, vv3, transform.rotation);
-
             Vector3 v3 = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
+            Instantiate(shuriken1, v3, transform.rotation);
+            Instantiate(shuriken2, v3, transform.rotation);
+            Instantiate(shuriken3, v3, transform.rotation);
+            Instantiate(shuriken4, v3, transform.rotation);
+            Instantiate(shuriken5, v3, transform.rotation);
+            Instantiate(shuriken6, v3, transform.rotation);
+            Instantiate(shuriken7, v3, transform.rotation);
+            Instantiate(shuriken8, v3, transform.rotation);
+
             Instantiate(explosion, v3, transform.rotation);
             Destroy(gameObject);
             Destroy(col.gameObject); //destroy the object that player arrived

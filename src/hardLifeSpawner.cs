@@ -12,12 +12,12 @@ public class hardLifeSpawner : MonoBehaviour
     void Start()
     {
         // Stacks three life markers 0.35 apart, life3 on top and life1 at the bottom.
-        Vector3 v3 = new Vector3(transform.position.x, transform.position.y + 0.35f, transform.position.z);
-        Instantiate(life3, v3, transform.rotation);
-        Vector3 v = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-        Instantiate(life2, v, transform.rotation);
-        Vector3 vv = new Vector3(transform.position.x, transform.position.y - 0.35f, transform.position.z);
-        Instantiate(life1, vv, transform.rotation);
+        Vector3 top = new Vector3(transform.position.x, transform.position.y + 0.35f, transform.position.z);
+        Instantiate(life3, top, transform.rotation);
+        Vector3 middle = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+        Instantiate(life2, middle, transform.rotation);
+        Vector3 bottom = new Vector3(transform.position.x, transform.position.y - 0.35f, transform.position.z);
+        Instantiate(life1, bottom, transform.rotation);
     }
 
     // Update is called once per frame

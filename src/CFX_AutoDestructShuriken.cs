@@ -16,7 +16,7 @@ public class CFX_AutoDestructShuriken : MonoBehaviour
     {
         ParticleSystem ps = GetComponent<ParticleSystem>();
 
-        while (true && ps != null)
+        while (ps != null)
         {
             // Polls every 0.5 s; IsAlive(true) also counts child systems.
             yield return new WaitForSeconds(0.5f);

@@ -5,11 +5,11 @@ public class CFX_AutoStopLoopedEffect : MonoBehaviour
 {
     public float effectDuration = 2.5f;
 
-    private float d;
+    private float timeLeft;
 
     void OnEnable ()
     {
-        d = effectDuration;
+        timeLeft = effectDuration;
     }
 
     /// <summary>
@@ -17,10 +17,10 @@ public class CFX_AutoStopLoopedEffect : MonoBehaviour
     /// CFX_Demo_Translate.
     /// </summary>
     void Update() {
-        if (d > 0) {
-            d -= Time.deltaTime;
+        if (timeLeft > 0) {
+            timeLeft -= Time.deltaTime;
 
-            if (d <= 0) {
+            if (timeLeft <= 0) {
                 GetComponent<ParticleSystem>().Stop(true);
                 CFX_Demo_Translate tr = gameObject.GetComponent<CFX_Demo_Translate>();
                 if (tr != null) {
